@@ -46,11 +46,13 @@ namespace Plugin.Extension.Tests
                 l.Information("done {Id}", 3);
                 l.Debug("debug {Id}", 4);
                 l.Fatal("fatal {Id}", 5);
+                l.Fatal(new InvalidOperationException("crash"), "fatal {Id}", 6);
             }, new LoggerConfiguration().MinimumLevel.Verbose());
 
             Assert.Equal("ERROR failed 1", lines[0]);
             Assert.StartsWith("System.InvalidOperationException: boom", lines[1]);
-            Assert.Equal(new[] { "ERROR failed 2", "INFO done 3", "WARN debug 4", "WARN fatal 5" }, lines[2..]);
+            Assert.Equal(new[] { "ERROR failed 2", "INFO done 3", "WARN debug 4", "WARN fatal 5", "ERROR fatal 6" }, lines[2..^1]);
+            Assert.StartsWith("System.InvalidOperationException: crash", lines[^1]);
         }
     }
 }

@@ -24,9 +24,9 @@ namespace Plugin.Extension.LogEventSinks
             // receives plain text.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Checked before the plain Error branch so the exception is passed along with the
-            // message.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Checked before the plain Error branch so the exception of an Error or Fatal event is
+            // passed along with the message.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
@@ -44,7 +44,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every other level lands here, including Verbose, Debug and Fatal, not only Warning.
+            // Every other level lands here, including Verbose, Debug and Fatal without an exception,
+            // not only Warning.
             PluginContext.Log.Warn(message);
         }
     }
