@@ -1,5 +1,3 @@
-using Serilog;
-
 namespace Plugin.Extension
 {
     /// <summary>

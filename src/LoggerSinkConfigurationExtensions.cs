@@ -1,5 +1,4 @@
 using System;
-using Plugin.Extension;
 using Plugin.Extension.LogEventSinks;
 using Serilog;
 
